@@ -1,0 +1,7 @@
+public class Program
+{
+    public static void Main()
+    {
+        HelpEngine.HelpEngine.InitHelp("Help");
+    }
+}
