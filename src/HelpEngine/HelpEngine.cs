@@ -50,6 +50,7 @@ public class HelpEngine
         var w1 = HelpTopics.Values.Max(a=>a.Count(a0=>a0=='\n')+1);
         var mw = PABCSystem.PABCSystem.Max(w, h1);
         var mh = PABCSystem.PABCSystem.Max(h,w1) + HelpTopics["%EnterName"].Count(a=>a=='\n')+1;
+        Console.SetBufferSize(PABCSystem.PABCSystem.Max(Console.BufferWidth, mw), PABCSystem.PABCSystem.Max(Console.BufferHeight, mh));
         Console.WindowWidth = mw;
         Console.WindowHeight = mh;
         Console.BufferWidth = mw;
