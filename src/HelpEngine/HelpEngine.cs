@@ -46,10 +46,10 @@ public class HelpEngine
         var h = Lines.Count;
         HelpTopics["%EnterName"] = LocaleData.LocaleData.Translate("%EnterName");
         LocaleData.LocaleData.Locale = null;
-        var h1 = HelpTopics.Values.Max(a=>a.Split(new char[]{'\n'}).Max(a0=>a0.Length));
-        var w1 = HelpTopics.Values.Max(a=>a.Count(a0=>a0=='\n')+1);
-        var mw = PABCSystem.PABCSystem.Max(w, h1);
-        var mh = PABCSystem.PABCSystem.Max(h,w1) + HelpTopics["%EnterName"].Count(a=>a=='\n')+1;
+        var w1 = HelpTopics.Values.Max(a=>a.Split(new char[]{'\n'}).Max(a0=>a0.Length));
+        var h1 = HelpTopics.Values.Max(a=>a.Count(a0=>a0=='\n')+1);
+        var mw = PABCSystem.PABCSystem.Max(w, w1);
+        var mh = PABCSystem.PABCSystem.Max(h,h1) + HelpTopics["%EnterName"].Count(a=>a=='\n')+1;
         Console.SetBufferSize(PABCSystem.PABCSystem.Max(Console.BufferWidth, mw), PABCSystem.PABCSystem.Max(Console.BufferHeight, mh));
         Console.WindowWidth = mw;
         Console.WindowHeight = mh;
