@@ -2,10 +2,10 @@ using System;
 
 namespace SettingsData_implementation______
 {
-[SettingsImplementationAttribute]
+[SettingsDataImplementationAttribute]
 public class SettingsData_implementation______
 {
 }
 
-public class SettingsImplementationAttribute:Attribute {}
+public class SettingsDataImplementationAttribute:Attribute {}
 }
